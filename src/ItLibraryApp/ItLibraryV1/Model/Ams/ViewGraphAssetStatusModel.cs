@@ -1,0 +1,17 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ItLibraryV1.Model.Ams
+{
+    [Table("Ams_VwRefAssetStatus")]
+    public class ViewGraphAssetStatusModel
+    {
+        [Key]
+        public string SiteStatus { get; set; }
+        public int? YearStatus { get; set; }
+        public int? MonthStatus { get; set; }
+        public string StatusCode { get; set; }
+        public string StatusDesc { get; set; }
+        public int? TotalStatus { get; set; }
+    }
+}
