@@ -93,10 +93,24 @@ namespace ItLibraryV1.Tests
         }
 
         [Fact]
-        public void FirstOrDefaultOnAKeyThatIsNotThereGivesNull()
+        public void AssetRegisterPagesInOrderAndTotalsPerSite()
         {
-            Assert.Null(new AssetLayer().Get().FirstOrDefault(a => a.AssetCode == "no-such-asset"));
-            Assert.Null(new Form009OdLayer().Get().FirstOrDefault(f => f.IdSs == "no-such-form"));
+            var site = NewKey("S");
+            AddLaptops(new AssetModel { AssetCode = site + "-1", AssetSite = site, AssetPrice = 100m, CreatedDate = new DateTime(2026, 1, 1) },
+                       new AssetModel { AssetCode = site + "-2", AssetSite = site, AssetPrice = 300m, CreatedDate = new DateTime(2026, 2, 1) },
+                       new AssetModel { AssetCode = site + "-3", AssetSite = site });
+            var assets = new AssetLayer().Get().Where(a => a.AssetSite == site);
+
+            var page = assets.OrderByDescending(a => a.AssetPrice).ThenBy(a => a.AssetCode).Skip(1).Take(2).Select(a => a.AssetCode).ToArray();
+            var totals = assets.GroupBy(a => a.AssetSite)
+                .Select(g => new { Count = g.Count(), Sum = g.Sum(a => a.AssetPrice), Last = g.Max(a => a.CreatedDate), Average = g.Average(a => a.AssetPrice) })
+                .Single();
+
+            Assert.Equal(new[] { site + "-1", site + "-3" }, page);
+            Assert.Equal(3, totals.Count);
+            Assert.Equal(400m, totals.Sum);
+            Assert.Equal(new DateTime(2026, 2, 1), totals.Last);
+            Assert.Equal(200m, totals.Average);
         }
     }
 }
