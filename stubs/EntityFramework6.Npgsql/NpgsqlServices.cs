@@ -48,10 +48,19 @@ namespace Npgsql
         internal static NpgsqlParameter CreateParameter(string name, TypeUsage type, object value)
         {
             var kind = ((PrimitiveType)type.EdmType).PrimitiveTypeKind;
-            var parameter = new NpgsqlParameter { ParameterName = name, DbType = DbTypeOf(kind) };
-            // Written as timestamp without time zone, as SQL Server's datetime takes them.
-            parameter.Value = value is DateTime date ? DateTime.SpecifyKind(date, DateTimeKind.Unspecified) : value ?? DBNull.Value;
-            return parameter;
+            return new NpgsqlParameter { ParameterName = name, DbType = DbTypeOf(kind), Value = StoreValue(value) };
+        }
+
+        // EF sets the values of query parameters through this.
+        protected override void SetDbParameterValue(DbParameter parameter, TypeUsage parameterType, object value)
+        {
+            parameter.Value = StoreValue(value);
+        }
+
+        // DateTime values go as timestamp without time zone whatever their Kind, as SQL Server's datetime takes them.
+        private static object StoreValue(object value)
+        {
+            return value is DateTime date ? DateTime.SpecifyKind(date, DateTimeKind.Unspecified) : value ?? DBNull.Value;
         }
 
         private static DbType DbTypeOf(PrimitiveTypeKind kind)

@@ -111,6 +111,8 @@ namespace ItLibraryV1.Tests
             Assert.Equal(400m, totals.Sum);
             Assert.Equal(new DateTime(2026, 2, 1), totals.Last);
             Assert.Equal(200m, totals.Average);
+            var cutoff = new DateTime(2026, 1, 15, 0, 0, 0, DateTimeKind.Utc);
+            Assert.Equal(1, assets.Count(a => a.CreatedDate > cutoff));
         }
     }
 }
