@@ -24,6 +24,7 @@ namespace Npgsql
             AddDependencyResolver(new SingletonDependencyResolver<IProviderInvariantName>(new InvariantName(), NpgsqlFactory.Instance));
         }
 
+        // One manifest serves every server version that db/schema.sql runs on.
         protected override string GetDbProviderManifestToken(DbConnection connection)
         {
             return "15";
