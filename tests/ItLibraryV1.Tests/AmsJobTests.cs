@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using ItLibraryV1.Layer.Ams;
+using ItLibraryV1.Model;
 using ItLibraryV1.Model.Ams;
 using Xunit;
 
@@ -219,6 +220,9 @@ namespace ItLibraryV1.Tests
 
             Assert.Equal(new[] { "ACTIVE:2", "BROKEN:1" }, rows.Select(v => v.StatusCode + ":" + v.TotalStatus).ToArray());
             Assert.Equal("BROKEN", rows[1].StatusDesc);
+            // The context's own set tracks what it reads: the view's key must tell its rows apart.
+            Assert.Equal(new[] { "ACTIVE:2", "BROKEN:1" }, new AmsContext().ViewGraphAssetLaptopStatuses.Where(v => v.SiteStatus == site)
+                .OrderBy(v => v.StatusCode).ToList().Select(v => v.StatusCode + ":" + v.TotalStatus).ToArray());
         }
 
         [Fact]
@@ -227,10 +231,14 @@ namespace ItLibraryV1.Tests
             var site = NewKey("S");
             var type = AddLaptops(new AssetModel { AssetSite = site }, new AssetModel { AssetSite = site }, new AssetModel { AssetSite = site });
 
-            var row = new ViewGraphLaptopPopulationAllLayer().Get().Single(v => v.AssetSite == site);
+            var other = AddLaptops(new AssetModel { AssetSite = site });
+
+            var row = new ViewGraphLaptopPopulationAllLayer().Get().Single(v => v.AssetSite == site && v.AssetTypeCode == type);
 
             Assert.Equal(type, row.AssetTypeCode);
             Assert.Equal(3, row.TotalPerSite);
+            var tracked = new AmsContext().ViewGraphLaptopPopulationAlls.Where(v => v.AssetSite == site).ToList();
+            Assert.Equal(new int?[] { 3, 1 }, new[] { tracked.Single(v => v.AssetTypeCode == type).TotalPerSite, tracked.Single(v => v.AssetTypeCode == other).TotalPerSite });
         }
 
         [Fact]
@@ -246,6 +254,8 @@ namespace ItLibraryV1.Tests
                 .OrderBy(v => v.AssetRecommendation).ToList();
 
             Assert.Equal(new[] { "1:2", "2:1" }, rows.Select(v => v.AssetRecommendation + ":" + v.TotalReq).ToArray());
+            Assert.Equal(new[] { "1:2", "2:1" }, new AmsContext().ViewGraphAssetRequestTotals.Where(v => v.KodeST == site)
+                .OrderBy(v => v.AssetRecommendation).ToList().Select(v => v.AssetRecommendation + ":" + v.TotalReq).ToArray());
         }
     }
 }

@@ -7,8 +7,9 @@ namespace ItLibraryV1.Model.Ams
     [Table("Ams_VwRefAssetLaptopPopulationAll")]
     public class ViewGraphLaptopPopulationAllModel
     {
-        [Key]
+        [Key, Column(Order = 0)]
         public string AssetSite { get; set; }
+        [Key, Column(Order = 1)]
         public string AssetTypeCode { get; set; }
         public int? TotalPerSite { get; set; }
     }
