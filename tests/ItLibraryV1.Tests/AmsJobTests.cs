@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ItLibraryV1.Tests
 {
-    // One test per AMS job of shared/JOBS.md, through the layers as their callers create them.
+    // One test per AMS job that the layers do, through the layers as their callers create them.
     public class AmsJobTests
     {
         public static string NewKey(string prefix)

@@ -9,7 +9,7 @@ using static ItLibraryV1.Tests.AmsJobTests;
 
 namespace ItLibraryV1.Tests
 {
-    // One test per SmartForm job of shared/JOBS.md, through the layers as their callers create them.
+    // One test per SmartForm job that the layers do, through the layers as their callers create them.
     public class SmartFormJobTests
     {
         [Fact]
